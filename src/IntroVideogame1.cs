@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class IntroVideogame1 : MonoBehaviour {
+	
+/// <summary>
+/// Plays once at scene start; any touch cancels it, with black filling around the video.
+/// </summary>
+public void Start(){
+
+	//use this for initialization
+
+	Handheld.PlayFullScreenMovie("introvideogame.mp4", Color.black, FullScreenMovieControlMode.CancelOnInput);
+	}
+}

@@ -1,0 +1,33 @@
+using System;
+using UnityEngine;
+[Serializable]
+[RequireComponent(typeof(AudioSource))]
+public class collisionsFoto2 : MonoBehaviour
+{
+	public AudioClip Foto_sonido;
+	public AudioClip sonidoFotoAbierto;
+	public AudioClip sonidoFotoCerrado;
+	public collisionsFoto2()
+	{
+	}
+
+	public virtual void Update()
+	{
+	}
+
+	public virtual void OnControllerColliderHit(ControllerColliderHit objetoCol)
+	{
+		// A "foto2" pickup raises coger_foto1.cantidad_Foto, the same counter that foto1 pickups
+		// use.
+		if (objetoCol.gameObject.name == "foto2")
+		{
+			coger_foto1.cantidad_Foto++;
+			this.GetComponent<UnityEngine.AudioSource>().PlayOneShot(this.Foto_sonido);
+			UnityEngine.Object.Destroy(objetoCol.gameObject);
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}
