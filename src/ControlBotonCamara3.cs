@@ -26,6 +26,7 @@ public class ControlBotonCamara3 : MonoBehaviour
 	
 	public virtual void OnMouseEnter()
 	{
+		Cursor.SetCursor( cursorTexture, hotSpot, cursorMode );
 	}
 	
 	public virtual void OnMouseOver()

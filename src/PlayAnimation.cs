@@ -15,7 +15,7 @@ public class PlayAnimation : MonoBehaviour
 	{
 	}
 
-	public virtual void OntriggerEnter(Collider col)
+	public virtual void OnTriggerEnter(Collider col)
 	{
 		this.StartCoroutine(this.wait());
 	}

@@ -17,11 +17,10 @@ public class collisionsFoto2 : MonoBehaviour
 
 	public virtual void OnControllerColliderHit(ControllerColliderHit objetoCol)
 	{
-		// A "foto2" pickup raises coger_foto1.cantidad_Foto, the same counter that foto1 pickups
-		// use.
+		// A "foto2" pickup raises coger_foto2.cantidad_Foto, the counter that coger_foto2 reads.
 		if (objetoCol.gameObject.name == "foto2")
 		{
-			coger_foto1.cantidad_Foto++;
+			coger_foto2.cantidad_Foto++;
 			this.GetComponent<UnityEngine.AudioSource>().PlayOneShot(this.Foto_sonido);
 			UnityEngine.Object.Destroy(objetoCol.gameObject);
 		}

@@ -13,6 +13,11 @@ public class engame : MonoBehaviour
 		this.segundosEspera = 50f;
 	}
 
+	public virtual void Start()
+	{
+		this.StartCoroutine(this.Whait());
+	}
+
 	/// <summary>
 	/// WaitForSeconds uses scaled time, so a pause (timeScale 0) holds the 50-second countdown
 	/// before "W1_Stage_end" loads.
