@@ -31,7 +31,7 @@ public class KeysAndDoorsTests : SceneTest
 		Assert.False(house.IsPlaying("abrir2"));
 
 		player.transform.position = new Vector3(10, 0, 0);
-		player.gameObject.SendMessage("OnControllerColliderHit", Hit("llave"));
+		Collide(player, Hit("llave"));
 		Frames(1);
 		Assert.Equal(1, coger_llave.cantidad_Llave);
 		Assert.Contains("Sound llave on Player", Engine.Log);
@@ -55,13 +55,13 @@ public class KeysAndDoorsTests : SceneTest
 	{
 		var player = Level<collisions2>();
 		Frames(1);
-		player.gameObject.SendMessage("OnControllerColliderHit", Hit("llave"));
-		player.gameObject.SendMessage("OnControllerColliderHit", Hit("not a key"));
+		Collide(player, Hit("llave"));
+		Collide(player, Hit("not a key"));
 		Frames(2);
 		Assert.Equal("TWO KEYS FOR LOST", hint.text);
 		Assert.False(house.IsPlaying("abrir2"));
 
-		player.gameObject.SendMessage("OnControllerColliderHit", Hit("llave"));
+		Collide(player, Hit("llave"));
 		Frames(1);
 		Assert.True(house.IsPlaying("abrir2"));
 	}

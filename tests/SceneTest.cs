@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -27,9 +28,34 @@ public abstract class SceneTest
 		return new AudioClip { name = name };
 	}
 
+	protected static Camera[] Cameras(params string[] names) => names.Select(n => Make<Camera>(n)).ToArray();
+
+	protected static bool[] Enabled(params Camera[] cameras) => cameras.Select(c => c.enabled).ToArray();
+
+	protected static void Send(Component target, string message, object value = null)
+	{
+		target.gameObject.SendMessage(message, value);
+	}
+
+	protected static void Collide(Component player, ControllerColliderHit hit)
+	{
+		Send(player, "OnControllerColliderHit", hit);
+	}
+
 	protected static void Frames(int count, float seconds = 0.5f)
 	{
 		for (int i = 0; i < count; i++)
 			Engine.Frame(seconds);
+	}
+
+	// Frames in which other stays inside each trigger.
+	protected static void Stay(Component other, int frames, params Component[] triggers)
+	{
+		for (int i = 0; i < frames; i++)
+		{
+			Engine.Frame(0.5f);
+			foreach (var trigger in triggers)
+				Send(trigger, "OnTriggerStay", other);
+		}
 	}
 }
