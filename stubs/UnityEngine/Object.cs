@@ -162,6 +162,7 @@ namespace UnityEngine
 		Transform parentTransform;
 		internal readonly List<Transform> children = new List<Transform>();
 
+		// Host side: the turns so far, in degrees.
 		public Vector3 eulerAngles { get; private set; }
 
 		// Moving a transform moves its children by the same amount.
