@@ -18,7 +18,7 @@ public class PlaySoundOnTrigger : MonoBehaviour
 		onlyPlayOnce = true;
 	}
 	
-	public virtual void OnTriggerEnter( object unusedArg )
+	public virtual void OnTriggerEnter( Collider unusedArg )
 	{
 		// Any collider counts, not only the player.
 		if ( playedOnce && onlyPlayOnce )

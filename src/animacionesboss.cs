@@ -14,9 +14,9 @@ public class animacionesboss : MonoBehaviour {
     
      if(player.CompareTag("Player")) {
 	
-	GetComponent<Animation>().Play("Boss_idle");
+	if (vidatiempo == 0) GetComponent<Animation>().Play("Boss_idle");
 	
-	GetComponent<AudioSource>().PlayOneShot(sonidoBoss_up);
+	if (vidatiempo == 0) GetComponent<AudioSource>().PlayOneShot(sonidoBoss_up);
 	
 	// Time accumulates only while the player is in the trigger and is never reset.
 	vidatiempo = Time.deltaTime + vidatiempo;
@@ -25,8 +25,8 @@ public class animacionesboss : MonoBehaviour {
 	  if (vidatiempo > tiempoVida) GetComponent<Animation>().Stop("Boss_idle");
 
      
-     // Boss_up is played right after Boss_idle every frame, so it takes over from the idle clip.
-     if (GetComponent<Animation>() != null) 
+     // Boss_up takes over from the idle clip once, on the step that passes tiempoVida.
+     if (GetComponent<Animation>() != null && vidatiempo > tiempoVida && vidatiempo - Time.deltaTime <= tiempoVida) 
      {
      
      GetComponent<Animation>().Play("Boss_up");

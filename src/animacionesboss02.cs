@@ -39,12 +39,12 @@ Boss_punchright();
  }
  
  /// <summary>
- /// After 1 second of stay, this sound and animation restart every frame from then on.
+ /// On the step that passes 1 second of stay, this plays its sound and animation once.
  /// </summary>
  public void Boss_up ()
  {
   Boss_uptiempo = Time.deltaTime + Boss_uptiempo;
-    if (Boss_uptiempo > tiempoBoss_up) 
+    if (Boss_uptiempo > tiempoBoss_up && Boss_uptiempo - Time.deltaTime <= tiempoBoss_up) 
     {
 	GetComponent<AudioSource>().PlayOneShot(sonidoBoss_up);
 	GetComponent<Animation>().Play("Boss_up");
@@ -52,24 +52,24 @@ Boss_punchright();
 
  }
  /// <summary>
- /// Takes over after 4.1 seconds, since it is called after Boss_up in the same frame.
+ /// Takes over once, on the step that passes 4.1 seconds.
  /// </summary>
  public void Boss_idle ()
  {
   Boss_idletiempo = Time.deltaTime + Boss_idletiempo;
-  if(Boss_idletiempo > tiempoBoss_idle)
+  if(Boss_idletiempo > tiempoBoss_idle && Boss_idletiempo - Time.deltaTime <= tiempoBoss_idle)
   {
    GetComponent<AudioSource>().PlayOneShot(sonidoBoss_idle);
    GetComponent<Animation>().Play("Boss_idle");
   }
  }
  /// <summary>
- /// From 8 seconds on, the punch is called last and so wins over up and idle.
+ /// Takes over once, on the step that passes 8 seconds.
  /// </summary>
  public void Boss_punchright ()
  {
   Boss_punchrighttiempo = Time.deltaTime + Boss_punchrighttiempo;
-  if(Boss_punchrighttiempo > tiempoBoss_punchright)
+  if(Boss_punchrighttiempo > tiempoBoss_punchright && Boss_punchrighttiempo - Time.deltaTime <= tiempoBoss_punchright)
   {
    GetComponent<AudioSource>().PlayOneShot(sonidoBoss_punch);
    GetComponent<Animation>().Play("Boss_punchright");

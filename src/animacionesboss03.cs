@@ -35,23 +35,23 @@ public class animacionesboss03 : MonoBehaviour {
 	Boss_idletiempo = Time.deltaTime + Boss_idletiempo;
 	Boss_punchrighttiempo = Time.deltaTime + Boss_punchrighttiempo;
 	
-	if (Boss_uptiempo > tiempoBoss_up) 
+	if (Boss_uptiempo > tiempoBoss_up && Boss_uptiempo - Time.deltaTime <= tiempoBoss_up) 
 	{
 	GetComponent<AudioSource>().PlayOneShot(sonidoBoss_up);
-	// Stop before Play so the later checks in this frame replace the earlier clip: idle after 4.1
-	// s, punch after 8 s.
+	// Each clip plays once, on the step that passes its time, and stops the one before: idle
+	// after 4.1 s, punch after 8 s.
 	GetComponent<Animation>().Stop();
 	GetComponent<Animation>().Play("Boss_up");
 	}
  
-	if(Boss_idletiempo > tiempoBoss_idle)
+	if(Boss_idletiempo > tiempoBoss_idle && Boss_idletiempo - Time.deltaTime <= tiempoBoss_idle)
 	{
 	GetComponent<AudioSource>().PlayOneShot(sonidoBoss_idle);
 	GetComponent<Animation>().Stop();
 	GetComponent<Animation>().Play("Boss_idle");
 	}
 	
-	if(Boss_punchrighttiempo > tiempoBoss_punchright)
+	if(Boss_punchrighttiempo > tiempoBoss_punchright && Boss_punchrighttiempo - Time.deltaTime <= tiempoBoss_punchright)
 	{
 	GetComponent<AudioSource>().PlayOneShot(sonidoBoss_punch);
 	GetComponent<Animation>().Stop();

@@ -18,9 +18,9 @@ public class camaraboss : MonoBehaviour {
 	cam.enabled = false;
 	cameraBoss.enabled=true;
 	
-	GetComponent<AudioSource>().PlayOneShot(fuegosonido);
+	if (vidatiempo == 0) GetComponent<AudioSource>().PlayOneShot(fuegosonido);
 	
-	// Counts time spent in the trigger; nothing here reads it.
+	// Counts time spent in the trigger, so the fire sound plays on the first step only.
 	vidatiempo = Time.deltaTime + vidatiempo;
  }
  }

@@ -50,8 +50,9 @@ public AudioClip sonidoBaile2;
 	public void Boss_idle () 
 	{
 	GetComponent<AudioSource>().PlayOneShot(sonidoBaile2);
-	// Clearing intro stops the Update timer, but baileTiempo keeps its value for any later intro.
+	// Clearing intro stops the Update timer; baileTiempo starts again for any later intro.
 	intro = false;
+	baileTiempo = 0;
 	
 	miBoss = GameObject.Find("BossOk");
 	miBoss.GetComponent<Animation>().Play("Boss_idle");

@@ -25,7 +25,7 @@ public class collisionRespawn : MonoBehaviour {
 	puertaTiempo = Time.deltaTime + puertaTiempo;
 	if (puertaTiempo > tiempoAbierta) 
 	{
-	Reset();
+	Respawn();
 	puertaTiempo = 0;
 	
 	} 
@@ -35,7 +35,7 @@ public class collisionRespawn : MonoBehaviour {
 	}
     	
 	
-	public void Reset () {
+	public void Respawn () {
 	// The scene load replaces everything, so destroying first only removes this object earlier.
 	Destroy (gameObject);
 	Application.LoadLevel ("demo 0.3");

@@ -16,17 +16,17 @@ public float damageRate = 38;
 public float maxhealth;
 
 public void Awake() {
-// Stores the health set in the Inspector as the value restored on Reset.
+// Stores the health set in the Inspector as the value restored on Respawn.
 maxhealth = health;
 }
 
 public void Update(){
 // Strictly below zero, so health at exactly zero does not reset.
-if(health < 0) Reset();
-if(transform.position.y < -50) Reset();
+if(health < 0) Respawn();
+if(transform.position.y < -50) Respawn();
 }
 
-public void Reset() {
+public void Respawn() {
 transform.position = new Vector3 (-31.74428f, -0.1323662f, 16.03696f);
 health = maxhealth;
 

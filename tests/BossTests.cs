@@ -38,8 +38,8 @@ public class BossTests : SceneTest
 		Assert.Single(Engine.Log, "Instantiate win(Clone) at (0.0, 0.0, 0.0)");
 	}
 
-	// Job 10: up after 1 s of stay, idle after 4.1 s, punch after 8 s; Restart past 10 s clears
-	// the idle and punch timers.
+	// Job 10: each clip and sound starts once: the first boss idles, then rises at 4.1 s; the others
+	// rise at 1 s, idle at 4.1 s, punch at 8 s. Restart past 10 s clears the idle and punch timers.
 	[Fact]
 	public void BossFightAnimationsFollowTheStayTime()
 	{
@@ -48,22 +48,21 @@ public class BossTests : SceneTest
 		var third = Make<animacionesboss03>("boss3");
 		var bosses = new MonoBehaviour[] { first, second, third };
 		var clips = bosses.Select(b => b.gameObject.AddComponent<Animation>()).ToArray();
+		bool[] Playing(string clip) => clips.Select(c => c.IsPlaying(clip)).ToArray();
 		(first.sonidoBoss_up, second.sonidoBoss_up, third.sonidoBoss_up) = (Clip("up"), Clip("up"), Clip("up"));
 		var player = Make<Collider>("Player", "Player");
 		Stay(Make<Collider>("rock"), 2, bosses);
 		Assert.Empty(Engine.Log);
 		Stay(player, 2, bosses);
-		Assert.True(clips[0].IsPlaying("Boss_up"));
-		Assert.Contains("Sound up on boss1", Engine.Log);
-		Assert.False(clips[1].IsPlaying("Boss_up") || clips[2].IsPlaying("Boss_up"));
+		Assert.Equal(new[] { true, false, false }, Playing("Boss_idle"));
 		Stay(player, 1, bosses);
-		Assert.All(clips, c => Assert.True(c.IsPlaying("Boss_up")));
-		Assert.Contains("Sound up on boss3", Engine.Log);
+		Assert.Equal(new[] { false, true, true }, Playing("Boss_up"));
 		Stay(player, 6, bosses);
-		Assert.Equal(new[] { true, false, false }, clips.Select(c => c.IsPlaying("Boss_up")));
-		Assert.True(clips[1].IsPlaying("Boss_idle") && clips[2].IsPlaying("Boss_idle"));
+		Assert.Equal(new[] { true, false, false }, Playing("Boss_up"));
+		Assert.Equal(new[] { false, true, true }, Playing("Boss_idle"));
 		Stay(player, 8, bosses);
-		Assert.True(clips[1].IsPlaying("Boss_punchright") && clips[2].IsPlaying("Boss_punchright"));
+		Assert.Equal(new[] { false, true, true }, Playing("Boss_punchright"));
+		Assert.Equal(new[] { "Sound up on boss1", "Sound up on boss2", "Sound up on boss3" }, Engine.Log.Where(line => line.StartsWith("Sound up")));
 
 		for (int i = 0; i < 20; i++)
 			second.Restart();

@@ -56,7 +56,7 @@ public class CameraTests : SceneTest
 		Assert.Equal(new[] { true, false }, Enabled(zone.cam, zone.cameraBoss));
 		Stay(Make<Collider>("Player", "Player"), 2, zone);
 		Assert.Equal(new[] { false, true }, Enabled(zone.cam, zone.cameraBoss));
-		Assert.Equal(2, Engine.Log.Count(line => line == "Sound fuego on zone"));
+		Assert.Single(Engine.Log, "Sound fuego on zone");
 		Assert.Equal(1f, zone.vidatiempo);
 	}
 

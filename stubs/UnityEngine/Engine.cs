@@ -79,12 +79,14 @@ namespace UnityEngine
 
 		internal static IEnumerable<T> Components<T>() => objects.SelectMany(o => o.components).OfType<T>();
 
-		// Messages are found by name; an exception is logged and the frame goes on.
+		// Messages are found by name; as in the engine, a handler whose parameter is a plain object
+		// is not called. An exception is logged and the frame goes on.
 		internal static void Send(MonoBehaviour target, string message, object value = null)
 		{
 			if (target == null)
 				return;
-			MethodInfo method = target.GetType().GetMethods().FirstOrDefault(m => m.Name == message && m.GetParameters().Length <= 1);
+			MethodInfo method = target.GetType().GetMethods().FirstOrDefault(m => m.Name == message && m.GetParameters().Length <= 1
+				&& m.GetParameters().All(p => p.ParameterType != typeof(object)));
 			try
 			{
 				method?.Invoke(target, method.GetParameters().Length == 0 ? null : new[] { value });
