@@ -42,7 +42,7 @@ public class ControlRuby : MonoBehaviour {
 	cameraBoss.enabled=false;
 	miPlayer.GetComponent<Animation>().Play("Player_elevation");
 	
-	((CharacterController)miPlayer.GetComponent( typeof(CharacterController))).enabled = false;
+	miPlayer.GetComponent<CharacterController>().enabled = false;
 	
 	Instantiate (destelloRuby,PuntoDestello.position,Quaternion.identity);
 	

@@ -19,7 +19,7 @@ public void OnControllerColliderHit(ControllerColliderHit hit)  { // variable in
         
         if(hit.gameObject.tag == "caida")
         {
-        (player.GetComponent("CharacterController") as CharacterController).enabled = false;
+        player.GetComponent<CharacterController>().enabled = false;
         GetComponent<AudioSource>().PlayOneShot(sonidocaida);
         GetComponent<Animation>().Play(animacion2);
         StartCoroutine(Whait());
@@ -31,7 +31,7 @@ public void OnControllerColliderHit(ControllerColliderHit hit)  { // variable in
 public IEnumerator Whait() {
         yield return new WaitForSeconds (segundosEspera);
      		print(Time.time);
-     		(player.GetComponent("CharacterController") as CharacterController).enabled = true;
+     		player.GetComponent<CharacterController>().enabled = true;
      		GetComponent<Animation>().Play(animacion1);
         }
 }

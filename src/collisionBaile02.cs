@@ -50,7 +50,7 @@ public class collisionBaile02 : MonoBehaviour
 		// spawns at PuntoDisparo.
 		yield return new WaitForSeconds( segundosEspera );
 		print( Time.time );
-		((CharacterController)(player.GetComponent(typeof(CharacterController)))).enabled = true;
+		player.GetComponent<CharacterController>().enabled = true;
 		cam.enabled = true;
 		cam1.enabled = false;
 		cam2.enabled = false;
@@ -70,7 +70,7 @@ public class collisionBaile02 : MonoBehaviour
 			cam1.enabled = true;
 			cam2.enabled = false;
 			cam3.enabled = false;
-			((CharacterController)(player.GetComponent(typeof(CharacterController)))).enabled = false;
+			player.GetComponent<CharacterController>().enabled = false;
 			StartCoroutine_Auto( Whait() );
 		}
 	}

@@ -29,7 +29,7 @@ public class collisionPendulo : MonoBehaviour
 			// Knockback of 2 units along this object's own x axis, not the player's.
 			transform.Translate( 2, 0, 0 );
 			GetComponent<Animation>().Play(animacion2);
-			((CharacterController)(player.GetComponent(typeof(CharacterController)))).enabled = false;
+			player.GetComponent<CharacterController>().enabled = false;
 			StartCoroutine_Auto( Whait() );
 		}
 	}
@@ -39,7 +39,7 @@ public class collisionPendulo : MonoBehaviour
 		// Control and animacion1 return only after this wait ends.
 		yield return new WaitForSeconds( segundosEspera );
 		print( Time.time );
-		((CharacterController)(player.GetComponent(typeof(CharacterController)))).enabled = true;
+		player.GetComponent<CharacterController>().enabled = true;
 		GetComponent<Animation>().Play(animacion1);
 	}
 	

@@ -18,7 +18,7 @@ public class elevatorDownRotation : MonoBehaviour
 
 	public virtual void OnTriggerStay(Collider other)
 	{
-		this.boolswitch = (downUp) UnityEngine.Object.FindObjectOfType(typeof(downUp));
+		this.boolswitch = UnityEngine.Object.FindObjectOfType<downUp>();
 		// This only moves after a downUp trigger set to 2 has written the shared eleswitch.
 		if (downUp.eleswitch == 2)
 		{

@@ -16,7 +16,7 @@ public class elevatorUp : MonoBehaviour
 
 	public virtual void OnTriggerStay(Collider other)
 	{
-		this.boolswitch = (downUp) UnityEngine.Object.FindObjectOfType(typeof(downUp));
+		this.boolswitch = UnityEngine.Object.FindObjectOfType<downUp>();
 		// This only moves after a downUp trigger set to 1 has written eleswitch, which starts at
 		// 0.
 		if (downUp.eleswitch == 1)

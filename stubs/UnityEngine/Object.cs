@@ -54,7 +54,7 @@ namespace UnityEngine
 			return original is GameObject ? clone : clone.GetComponent(original.GetType());
 		}
 
-		public static Object FindObjectOfType(Type type) => Engine.Components<Component>().FirstOrDefault(type.IsInstanceOfType);
+		public static T FindObjectOfType<T>() where T : Object => Engine.Components<T>().FirstOrDefault();
 	}
 
 	public class GameObject : Object
@@ -96,8 +96,6 @@ namespace UnityEngine
 
 		public Component GetComponent(Type type) => components.FirstOrDefault(type.IsInstanceOfType);
 
-		public Component GetComponent(string type) => components.FirstOrDefault(c => c.GetType().Name == type);
-
 		public static GameObject Find(string name) => Engine.objects.FirstOrDefault(o => o.name == name);
 
 		// Host side: the contacts and clicks that the engine would send.
@@ -130,8 +128,6 @@ namespace UnityEngine
 		public string tag { get => gameObject.tag; set => gameObject.tag = value; }
 
 		public T GetComponent<T>() => gameObject.GetComponent<T>();
-
-		public Component GetComponent(Type type) => gameObject.GetComponent(type);
 
 		public bool CompareTag(string tag) => this.tag == tag;
 
