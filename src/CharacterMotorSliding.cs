@@ -6,7 +6,7 @@ using UnityEngine;
 [Serializable]
 public class CharacterMotorSliding
 {
-	public System.Boolean enabled;
+	public bool enabled;
 	public float slidingSpeed;
 	public float sidewaysControl;
 	public float speedControl;

@@ -33,8 +33,7 @@ public class PlayAnimation : MonoBehaviour
 
 	public virtual void Main()
 	{
-		System.Boolean a = true;
-		if (this.Reproducir == a)
+		if (this.Reproducir)
 		{
 			this.GetComponent<UnityEngine.Animation>().Play(this.Animacion);
 		}

@@ -27,7 +27,6 @@ public class coger_foto1 : MonoBehaviour
 
 	public virtual void Update()
 	{
-		System.Boolean a = true;
 		// The photo shows only while the count is exactly 1. A count of 2 or more skips this
 		// block.
 		if (coger_foto1.cantidad_Foto == 1)
@@ -37,7 +36,7 @@ public class coger_foto1 : MonoBehaviour
 			this.Reproducir = true;
 			this.contador += UnityEngine.Time.deltaTime;
 		}
-		if (this.Reproducir == a)
+		if (this.Reproducir)
 		{
 			this.GetComponent<UnityEngine.Animation>().Play(this.Animacion);
 		}

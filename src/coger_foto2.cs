@@ -27,7 +27,6 @@ public class coger_foto2 : MonoBehaviour
 
 	public virtual void Update()
 	{
-		System.Boolean a = true;
 		// The photo shows only while the count is exactly 1. Any other value skips this block.
 		if (coger_foto2.cantidad_Foto == 1)
 		{
@@ -36,7 +35,7 @@ public class coger_foto2 : MonoBehaviour
 			this.Reproducir = true;
 			this.contador += UnityEngine.Time.deltaTime;
 		}
-		if (this.Reproducir == a)
+		if (this.Reproducir)
 		{
 			this.GetComponent<UnityEngine.Animation>().Play(this.Animacion);
 		}

@@ -3,7 +3,7 @@ using UnityEngine;
 [Serializable]
 public class collisionGate : MonoBehaviour
 {
-	private System.Boolean puertaAbierta;
+	private bool puertaAbierta;
 	public GameObject miGate;
 	public GameObject miGate2;
 	public Camera cam;
@@ -24,7 +24,7 @@ public class collisionGate : MonoBehaviour
 			this.abrirPuerta();
 			// This changes Camera.main, the camera tagged MainCamera, setting its field of view to
 			// Zoomout degrees (default 50).
-			UnityEngine.Camera.main.fieldOfView = (float) this.Zoomout;
+			UnityEngine.Camera.main.fieldOfView = this.Zoomout;
 		}
 	}
 

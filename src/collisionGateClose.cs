@@ -3,7 +3,7 @@ using UnityEngine;
 [Serializable]
 public class collisionGateClose : MonoBehaviour
 {
-	private System.Boolean puertaCerrada;
+	private bool puertaCerrada;
 	public GameObject miGate;
 	public GameObject miGate2;
 	public AudioClip sonidoCerrado;
@@ -33,7 +33,7 @@ public class collisionGateClose : MonoBehaviour
 		this.miGate.GetComponent<UnityEngine.Animation>().Play("closeGate");
 		this.miGate2.GetComponent<UnityEngine.Animation>().Play("closeGate");
 		// This narrows Camera.main's field of view to Zoomin degrees (default 30).
-		UnityEngine.Camera.main.fieldOfView = (float) this.Zoomin;
+		UnityEngine.Camera.main.fieldOfView = this.Zoomin;
 	}
 
 	public virtual void Main()

@@ -22,12 +22,11 @@ public class light : MonoBehaviour
 
 	public virtual void Update()
 	{
-		System.Boolean a = true;
 		// "f" only toggles enabled. Intensity starts at 0, so an enabled light stays dark until
 		// intensity is raised.
 		if (UnityEngine.Input.GetKeyDown("f"))
 		{
-			if (this.GetComponent<UnityEngine.Light>().enabled == a)
+			if (this.GetComponent<UnityEngine.Light>().enabled)
 			{
 				this.GetComponent<UnityEngine.Light>().enabled = false;
 			}
