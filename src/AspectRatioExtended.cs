@@ -1,11 +1,6 @@
 using System;
 
 /// <summary> Target aspect ratio of the screen settings.</summary>
-/// <pre>
-/// availability: unity_extended
-/// category: system_enum
-/// access: public enum
-/// </pre>
 [Serializable]
 public enum AspectRatioExtended
 {

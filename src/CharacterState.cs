@@ -1,11 +1,6 @@
 using System;
 
 /// <summary>Character state</summary>
-/// <pre>
-/// availability: unity_extended
-/// category: character_controller_enum
-/// access: public enum
-/// </pre>
 [Serializable]
 public enum CharacterState
 {

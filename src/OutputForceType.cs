@@ -1,11 +1,6 @@
 using System;
 
 /// <summary>Velocity manipulation type</summary>
-/// <pre>
-/// availability: unity_extended
-/// category: character_controller_enum
-/// access: public enum
-/// </pre>
 [Serializable]
 public enum OutputForceType
 {
@@ -13,6 +8,6 @@ public enum OutputForceType
 	Linear,
 	/// <summary> Cubic</summary>
 	Cubic,
-	/// <summary>Exponetial</summary>
+	/// <summary>Exponential</summary>
 	Exponential,
 }

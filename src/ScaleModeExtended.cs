@@ -1,11 +1,6 @@
 using System;
 
 /// <summary> Target scale mode of the screen settings.</summary>
-/// <pre>
-/// availability: unity_extended
-/// category: system_enum
-/// access: public enum
-/// </pre>	
 [Serializable]
 public enum ScaleModeExtended
 {
