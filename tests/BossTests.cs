@@ -4,7 +4,7 @@ using Xunit;
 
 public class BossTests : SceneTest
 {
-	// Job 5: the sixth hit brings the boss down; a second later the victory runs once.
+	// The sixth hit brings the boss down; a second later the victory runs once.
 	[Fact]
 	public void SixthHitDefeatsTheBossAndTheVictoryRunsOnce()
 	{
@@ -38,7 +38,7 @@ public class BossTests : SceneTest
 		Assert.Single(Engine.Log, "Instantiate win(Clone) at (0.0, 0.0, 0.0)");
 	}
 
-	// Job 10: each clip and sound starts once: the first boss idles, then rises at 4.1 s; the others
+	// Each clip and sound starts once: the first boss idles, then rises at 4.1 s; the others
 	// rise at 1 s, idle at 4.1 s, punch at 8 s. Restart past 10 s clears the idle and punch timers.
 	[Fact]
 	public void BossFightAnimationsFollowTheStayTime()
@@ -71,7 +71,7 @@ public class BossTests : SceneTest
 		Assert.Equal(new[] { 8.5f, 0, 0 }, new[] { second.Boss_uptiempo, second.Boss_idletiempo, second.Boss_punchrighttiempo });
 	}
 
-	// Job 16: hitting the boss starts its intro; tiempoBailefinal seconds later it idles.
+	// Hitting the boss starts its intro; tiempoBailefinal seconds later it idles.
 	[Fact]
 	public void BossIntroRisesThenIdles()
 	{

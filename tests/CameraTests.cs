@@ -4,7 +4,7 @@ using Xunit;
 
 public class CameraTests : SceneTest
 {
-	// Job 1: each button shows its cursor on enter and leaves only its own camera on when clicked.
+	// Each button shows its cursor on enter and leaves only its own camera on when clicked.
 	[Fact]
 	public void CameraButtonsShowTheirCursorHighlightAndSwitch()
 	{
@@ -28,7 +28,7 @@ public class CameraTests : SceneTest
 		}
 	}
 
-	// Job 2: only cam at start, only cam3 from the cantidadClicks-th call on.
+	// Only cam at start, only cam3 from the cantidadClicks-th call on.
 	[Fact]
 	public void CambiarCamara2SwitchesToCam3OnTheLastClick()
 	{
@@ -44,7 +44,7 @@ public class CameraTests : SceneTest
 		Assert.Equal(new[] { false, false, false, true }, Enabled(cams));
 	}
 
-	// Job 12: a Player in the boss zone turns the boss camera on, with the fire sound.
+	// A Player in the boss zone turns the boss camera on, with the fire sound.
 	[Fact]
 	public void BossZoneSwitchesToTheBossCameraForAPlayerOnly()
 	{
@@ -60,7 +60,7 @@ public class CameraTests : SceneTest
 		Assert.Equal(1f, zone.vidatiempo);
 	}
 
-	// Job 17: the bridge camera holds for tiempoVida seconds of stay; the count is never reset.
+	// The bridge camera holds for tiempoVida seconds of stay; the count is never reset.
 	[Fact]
 	public void BridgeCameraGoesBackAfterTiempoVidaAndStaysBack()
 	{
@@ -78,7 +78,7 @@ public class CameraTests : SceneTest
 		Assert.Equal(new[] { true, false }, Enabled(bridge.cam, bridge.cam4));
 	}
 
-	// Job 18: the gates open and close once each, zooming the main camera.
+	// The gates open and close once each, zooming the main camera.
 	[Fact]
 	public void GatesOpenAndCloseOnceAndZoomTheMainCamera()
 	{

@@ -3,7 +3,7 @@ using Xunit;
 
 public class HudTests : SceneTest
 {
-	// Job 13: each photo picked up shows its own texture and animation for 4 seconds.
+	// Each photo picked up shows its own texture and animation for 4 seconds.
 	[Fact]
 	public void EachPhotoShowsItsOwnTextureForFourSeconds()
 	{
@@ -39,7 +39,7 @@ public class HudTests : SceneTest
 		Assert.Same(hud1.Foto_tex, photo1.texture);
 	}
 
-	// Job 22: a hint set by any script shows for 5 seconds.
+	// A hint set by any script shows for 5 seconds.
 	[Fact]
 	public void HintsShowForFiveSeconds()
 	{
@@ -57,7 +57,7 @@ public class HudTests : SceneTest
 		Assert.False(hint.enabled || respawn.enabled || consejo.textoSi || consejoRespawn.textoRespawnSi);
 	}
 
-	// Job 23: fire drains the soul meter; below zero, or a fall below y -50, resets it.
+	// Fire drains the soul meter; below zero, or a fall below y -50, resets it.
 	[Fact]
 	public void FireDrainsTheSoulMeterUntilItResets()
 	{
@@ -82,7 +82,7 @@ public class HudTests : SceneTest
 		Assert.Equal(start, soul.transform.position);
 	}
 
-	// Job 28: f toggles the flashlight, 4 dims it and light.cantidad_luz 1 brightens it each frame.
+	// Key f toggles the flashlight, key 4 dims it and light.cantidad_luz 1 brightens it each frame.
 	[Fact]
 	public void FlashlightTogglesDimsAndBrightens()
 	{

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Job 14: keys and locked doors.
+// Keys and locked doors.
 public class KeysAndDoorsTests : SceneTest
 {
 	GUITexture keyIcon;

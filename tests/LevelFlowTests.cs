@@ -3,7 +3,7 @@ using Xunit;
 
 public class LevelFlowTests : SceneTest
 {
-	// Job 27: each waiting script loads its level; a pause holds engame's 50 seconds.
+	// Each waiting script loads its level; a pause holds engame's 50 seconds.
 	[Fact]
 	public void LevelsLoadAfterTheirWaitAndAPauseHoldsTheEnd()
 	{
@@ -32,7 +32,7 @@ public class LevelFlowTests : SceneTest
 		Assert.Equal("W1_Stage_11", Application.loadedLevelName);
 	}
 
-	// Job 6: the intro movies play full screen on black, cancelled by input.
+	// The intro movies play full screen on black, cancelled by input.
 	[Fact]
 	public void IntroMoviesPlayAtStart()
 	{
@@ -42,7 +42,7 @@ public class LevelFlowTests : SceneTest
 		Assert.Equal(new[] { "Movie introvideogame.mp4, RGBA(0.000, 0.000, 0.000, 1.000), CancelOnInput", "Movie intronivel.mp4, RGBA(0.000, 0.000, 0.000, 1.000), CancelOnInput" }, Engine.Log);
 	}
 
-	// Job 7: Jump pauses and unpauses; other input does nothing.
+	// Jump pauses and unpauses; other input does nothing.
 	[Fact]
 	public void JumpTogglesThePause()
 	{
@@ -55,7 +55,7 @@ public class LevelFlowTests : SceneTest
 		Assert.Equal(1, Time.timeScale);
 	}
 
-	// Job 11: the exit buttons show their hover art and quit.
+	// The exit buttons show their hover art and quit.
 	[Fact]
 	public void ExitButtonsHoverAndQuit()
 	{
@@ -71,7 +71,7 @@ public class LevelFlowTests : SceneTest
 		Assert.Equal(new[] { "Quit", "Quit" }, Engine.Log);
 	}
 
-	// Job 20: a deadly gate gives the respawn hint and, past tiempoAbierta seconds of contact,
+	// A deadly gate gives the respawn hint and, past tiempoAbierta seconds of contact,
 	// removes the player and reloads the level.
 	[Fact]
 	public void DeadlyGateReloadsTheLevelAfterTiempoAbiertaOfContact()

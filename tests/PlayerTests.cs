@@ -4,7 +4,7 @@ using Xunit;
 
 public class PlayerTests : SceneTest
 {
-	// Job 8: the animation plays as the level loads and stops SegundosEspera after a trigger entry.
+	// The animation plays as the level loads and stops SegundosEspera after a trigger entry.
 	[Fact]
 	public void PlayAnimationClearsReproducirAfterTheWaitFromAnEntry()
 	{
@@ -21,7 +21,7 @@ public class PlayerTests : SceneTest
 		Assert.Equal("2.5", Engine.Log[^1]);
 	}
 
-	// Job 3: a checkpoint moves the spawn point; the respawn trigger moves the player there.
+	// A checkpoint moves the spawn point; the respawn trigger moves the player there.
 	[Fact]
 	public void CheckpointMovesTheSpawnPointAndRespawnUsesIt()
 	{
@@ -42,7 +42,7 @@ public class PlayerTests : SceneTest
 		Assert.Equal(new Vector3(5, 1, 5), player.transform.position);
 	}
 
-	// Job 4: falling plays its sound and animation; landing in a pit respawns the player and gives
+	// Falling plays its sound and animation; landing in a pit respawns the player and gives
 	// control back after segundosEspera.
 	[Fact]
 	public void FallingAndRespawning()
@@ -74,7 +74,7 @@ public class PlayerTests : SceneTest
 		Assert.True(animation.IsPlaying("andar"));
 	}
 
-	// Job 15: a dance takes the camera and control once, and gives them back with a flash.
+	// A dance takes the camera and control once, and gives them back with a flash.
 	[Fact]
 	public void DancesTakeControlAndGiveItBackWithAFlash()
 	{
@@ -109,7 +109,7 @@ public class PlayerTests : SceneTest
 		Assert.NotNull(GameObject.Find("destellogrande(Clone)"));
 	}
 
-	// Job 19: the pendulum knocks the player back and takes control for segundosEspera.
+	// The pendulum knocks the player back and takes control for segundosEspera.
 	[Fact]
 	public void PendulumKnocksBackAndFreezesControl()
 	{
@@ -130,7 +130,7 @@ public class PlayerTests : SceneTest
 		Assert.True(animation.IsPlaying("andar"));
 	}
 
-	// Job 21: the house door opens once on contact and closes tiempoAbierta seconds later, then can
+	// The house door opens once on contact and closes tiempoAbierta seconds later, then can
 	// open again.
 	[Fact]
 	public void HouseDoorOpensAndClosesAfterTiempoAbierta()
@@ -155,7 +155,7 @@ public class PlayerTests : SceneTest
 		}
 	}
 
-	// Job 30: a hit door plays its doorAnimation; a trigger entry plays the named clip.
+	// A hit door plays its doorAnimation; a trigger entry plays the named clip.
 	[Fact]
 	public void DoorAndClipPlayOnContact()
 	{

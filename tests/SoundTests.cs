@@ -4,7 +4,7 @@ using Xunit;
 
 public class SoundTests : SceneTest
 {
-	// Job 9: a signal plays its clip on its own source; trigger sounds play for the Player only,
+	// A signal plays its clip on its own source; trigger sounds play for the Player only,
 	// and once only unless onlyPlayOnce is off.
 	[Fact]
 	public void SignalAndTriggerSounds()
@@ -31,7 +31,7 @@ public class SoundTests : SceneTest
 		Assert.Equal("Sound campana on bell", Engine.Log[^1]);
 	}
 
-	// Job 24: a life zone flashes on every stay until tiempoVida passes; life pickups are taken
+	// A life zone flashes on every stay until tiempoVida passes; life pickups are taken
 	// once the summed contact time passes tiempoVida, which is never reset.
 	[Fact]
 	public void LifePickupsGoAfterTiempoVida()

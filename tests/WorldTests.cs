@@ -5,7 +5,7 @@ using Xunit;
 
 public class WorldTests : SceneTest
 {
-	// Job 25: on switch 1 the lifts rise to from.y carrying their rider, on switch 2 they sink to
+	// On switch 1 the lifts rise to from.y carrying their rider, on switch 2 they sink to
 	// to.y; the call lifts sink or turn whatever the switch says.
 	[Fact]
 	public void ElevatorsRideOnTheirSwitch()
@@ -40,7 +40,7 @@ public class WorldTests : SceneTest
 		Assert.Equal(12f, riders[3][1].eulerAngles.y);
 	}
 
-	// Job 26: each spawner copies its prefab at its point for each entry with the right tag.
+	// Each spawner copies its prefab at its point for each entry with the right tag.
 	[Fact]
 	public void SpawnersCopyThePrefabForTheRightTagOnly()
 	{
@@ -78,7 +78,7 @@ public class WorldTests : SceneTest
 		Assert.True(consejo.textoSi);
 	}
 
-	// Job 29: spinners turn each frame, the heart drifts speed units a second, and a fireball goes
+	// Spinners turn each frame, the heart drifts speed units a second, and a fireball goes
 	// past its lifetime or below y -1000.
 	[Fact]
 	public void SpinnersTurnAndFireballsExpire()
