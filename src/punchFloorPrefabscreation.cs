@@ -20,8 +20,8 @@ public class punchFloorPrefabscreation : MonoBehaviour {
 	  /// <summary>
 	  /// OnTriggerEnter fires once per entry, giving one spawn per punch contact.
 	  /// </summary>
-	  public void OnTriggerEnter(Collider player) {
-	      if(player.CompareTag("Punch")) {
+	  public void OnTriggerEnter(Collider other) {
+	      if(other.CompareTag("Punch")) {
 	Instantiate (objectPrefabs,PointCreation.position,Quaternion.identity);
 	}
 	}
