@@ -36,7 +36,6 @@ public class collisions : MonoBehaviour {
 	{
 	GetComponent<AudioSource>().PlayOneShot(sonidoAbierto);
 	puertaAbierta = true; 
-	GameObject miCasa;
 	// A door object named "casa" must exist with "abrir" and "cerrar" clips.
 	miCasa = GameObject.Find ("casa");
 	miCasa.GetComponent<Animation>().Play("abrir");
@@ -46,7 +45,6 @@ public class collisions : MonoBehaviour {
 	{
 	GetComponent<AudioSource>().PlayOneShot(sonidoCerrado);
 	puertaAbierta = false;
-	GameObject miCasa;
 		miCasa = GameObject.Find ("casa");
 		miCasa.GetComponent<Animation>().Play("cerrar");
 	}
